@@ -148,18 +148,22 @@ namespace com.dorrolix.framework {
 
 		protected void RecalculateBaseX() {
 			baseX = DerivedX/WidthFactor;
+			OnPropertyChanged(PropertyChangedArgs.BaseX);
 		}
 
 		protected void RecalculateBaseY() {
 			baseY = DerivedY / HeightFactor;
+			OnPropertyChanged(PropertyChangedArgs.BaseY);
 		}
 
 		protected void RecalculateDerivedX() {
 			derivedX = BaseX * WidthFactor;
+			OnPropertyChanged(PropertyChangedArgs.DerivedX);
 		}
 
 		protected void RecalculateDerivedY() {
 			derivedY = BaseY * HeightFactor;
+			OnPropertyChanged(PropertyChangedArgs.DerivedY);
 		}
 
 		protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs) {

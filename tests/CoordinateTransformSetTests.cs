@@ -40,7 +40,7 @@ namespace com.dorrolix.framework {
 		}
 
 		[Fact]
-		public void EachSetterRaisesItsOwnNameOnlyOnChange() {
+		public void EachSetterRaisesItsNameAndItsCounterpartOnlyOnChange() {
 			CoordinateTransformSet t = Make();
 			List<string> names = new List<string>();
 			t.PropertyChanged += (s, e) => names.Add(e.PropertyName);
@@ -56,7 +56,9 @@ namespace com.dorrolix.framework {
 			t.DerivedY = t.DerivedY;
 			t.BaseHeight = 5;
 			t.DerivedWidth = 8;
-			Assert.Equal(new[] { "BaseX", "BaseY", "DerivedX", "DerivedY", "BaseHeight", "BaseWidth", "DerivedHeight", "DerivedWidth" }, names);
+			// A bound view of the counterpart coordinate is told of its new value too.
+			Assert.Equal(new[] { "BaseX", "DerivedX", "BaseY", "DerivedY", "DerivedX", "BaseX", "DerivedY", "BaseY"
+				, "BaseHeight", "BaseY", "BaseWidth", "BaseX", "DerivedHeight", "DerivedY", "DerivedWidth", "DerivedX" }, names);
 		}
 	}
 }
